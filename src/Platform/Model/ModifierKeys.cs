@@ -1,0 +1,9 @@
+namespace GalaxyBudsClient.Platform.Model;
+
+public enum ModifierKeys
+{
+    Control,
+    Shift,
+    Alt,
+    Win
+}
