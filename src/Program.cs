@@ -1,4 +1,6 @@
+using Avalonia;
 using GalaxyBudsClient.Model.Config;
+using ReactiveUI.Avalonia;
 
 namespace GalaxyBudsClient;
 
@@ -8,5 +10,12 @@ public static class Program
     public static void Main(string[] args)
     {
         Settings.Load();
+        BuildAvaloniaApp().StartWithClassicDesktopLifetime(args);
     }
+
+    public static AppBuilder BuildAvaloniaApp() =>
+        AppBuilder.Configure<App>()
+            .UsePlatformDetect()
+            .UseReactiveUI(_ => { })
+            .LogToTrace();
 }

@@ -30,7 +30,7 @@ public partial class FindMyBudsPage : BasePage<FindMyBudsPageViewModel>
     {
         // Navigation happens only when the full-version check returns true; otherwise the click
         // does nothing.
-        if (!await Dialogs.RequireFullVersion(null)) return;
+        if (!await Utils.Interface.Dialogs.RequireFullVersion(null)) return;
         
         NavigationService.Instance.Navigate(typeof(FmmConfigPageViewModel), null);
     }

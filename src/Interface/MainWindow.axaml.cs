@@ -1,0 +1,11 @@
+using Avalonia.Controls;
+
+namespace GalaxyBudsClient.Interface;
+
+public partial class MainWindow : Window
+{
+    public MainWindow()
+    {
+        InitializeComponent();
+    }
+}

@@ -1,0 +1,18 @@
+using Avalonia.Controls;
+using Avalonia.Xaml.Interactivity;
+
+namespace GalaxyBudsClient.Interface.MarkupExtensions;
+
+/// <summary>
+/// Shows its element only on a desktop system, or with Not only elsewhere.
+/// </summary>
+public class RequiresDesktopBehavior : Behavior<Control>
+{
+    public bool Not { get; set; }
+
+    protected override void OnAttached()
+    {
+        var desktop = OperatingSystem.IsWindows() || OperatingSystem.IsLinux() || OperatingSystem.IsMacOS();
+        AssociatedObject!.IsVisible = desktop != Not;
+    }
+}

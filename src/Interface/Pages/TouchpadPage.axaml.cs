@@ -1,0 +1,11 @@
+using GalaxyBudsClient.Interface.ViewModels.Pages;
+
+namespace GalaxyBudsClient.Interface.Pages;
+
+public partial class TouchpadPage : BasePage<TouchpadPageViewModel>
+{
+    public TouchpadPage()
+    {
+        InitializeComponent();
+    }
+}
