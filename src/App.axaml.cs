@@ -3,6 +3,7 @@ using Avalonia.Controls.ApplicationLifetimes;
 using Avalonia.Markup.Xaml;
 using Avalonia.Media;
 using Avalonia.Styling;
+using Avalonia.Threading;
 using FluentAvalonia.Styling;
 using GalaxyBudsClient.Interface;
 using GalaxyBudsClient.Model.Config;
@@ -21,7 +22,7 @@ public class App : Application
         Settings.Data.PropertyChanged += (_, e) =>
         {
             if (e.PropertyName is nameof(SettingsData.Theme) or nameof(SettingsData.AccentColor))
-                ApplyTheme();
+                Dispatcher.UIThread.Post(ApplyTheme);
         };
 
         if (ApplicationLifetime is IClassicDesktopStyleApplicationLifetime desktop)

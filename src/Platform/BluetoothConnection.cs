@@ -77,8 +77,20 @@ public class BluetoothConnection(IBluetoothBackend backend)
 
     public Task DisconnectAsync() => IsConnected ? backend.DisconnectAsync() : Task.CompletedTask;
 
-    public Task SendAsync(BaseMessageEncoder encoder) =>
-        IsConnected ? backend.SendAsync(encoder.Encode().Encode()) : Task.CompletedTask;
+    /// <summary>Sends while connected; a message that the dropping link can no longer take is lost.</summary>
+    public async Task SendAsync(BaseMessageEncoder encoder)
+    {
+        if (!IsConnected)
+            return;
+        try
+        {
+            await backend.SendAsync(encoder.Encode().Encode());
+        }
+        catch (IOException ex)
+        {
+            Console.Error.WriteLine($"Send failed: {ex.Message}");
+        }
+    }
 
     private void OnConnected(object? sender, EventArgs e)
     {

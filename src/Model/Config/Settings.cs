@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -62,31 +63,50 @@ public static class Settings
     public static string Path { get; set; } = System.IO.Path.Combine(
         Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "GalaxyBudsClient", "settings.json");
 
-    public static SettingsData Data { get; private set; } = new();
+    /// <summary>
+    /// One instance for the whole run, so that what binds to it or listens to it stays attached when
+    /// Load reads the file into it.
+    /// </summary>
+    public static SettingsData Data { get; } = new();
+
+    private static bool _loaded, _loading;
+
+    static Settings()
+    {
+        Data.PropertyChanged += (_, _) => Save();
+        Data.Devices.CollectionChanged += (_, _) => Save();
+        Data.Hotkeys.CollectionChanged += OnHotkeysChanged;
+    }
 
     /// <summary>
-    /// Reads the settings file at Path (defaults where it is missing or unreadable) and saves every
-    /// later change to it.
+    /// Reads the settings file at Path into Data (defaults where it is missing or unreadable) and
+    /// saves every later change to it.
     /// </summary>
     public static void Load()
     {
-        var data = new SettingsData();
+        var loaded = new SettingsData();
         try
         {
             if (File.Exists(Path))
-                data = JsonSerializer.Deserialize<SettingsData>(File.ReadAllText(Path), Options) ?? data;
+                loaded = JsonSerializer.Deserialize<SettingsData>(File.ReadAllText(Path), Options) ?? loaded;
         }
         catch (Exception ex) when (ex is JsonException or IOException)
         {
             Console.Error.WriteLine($"Settings: {Path} unreadable, defaults used: {ex.Message}");
         }
 
-        Data = data;
-        data.PropertyChanged += (_, _) => Save();
-        data.Devices.CollectionChanged += (_, _) => Save();
-        data.Hotkeys.CollectionChanged += OnHotkeysChanged;
-        foreach (var hotkey in data.Hotkeys)
-            hotkey.PropertyChanged += OnHotkeyChanged;
+        _loading = true;
+        foreach (var property in typeof(SettingsData).GetProperties()
+                     .Where(p => p.DeclaringType == typeof(SettingsData) && !typeof(IList).IsAssignableFrom(p.PropertyType)))
+            property.SetValue(Data, property.GetValue(loaded));
+        Data.Devices.Clear();
+        foreach (var device in loaded.Devices)
+            Data.Devices.Add(device);
+        Data.Hotkeys.Clear();
+        foreach (var hotkey in loaded.Hotkeys)
+            Data.Hotkeys.Add(hotkey);
+        _loading = false;
+        _loaded = true;
     }
 
     private static void OnHotkeysChanged(object? sender, NotifyCollectionChangedEventArgs e)
@@ -100,6 +120,8 @@ public static class Settings
 
     public static void Save()
     {
+        if (!_loaded || _loading)
+            return;
         try
         {
             Directory.CreateDirectory(System.IO.Path.GetDirectoryName(Path)!);
