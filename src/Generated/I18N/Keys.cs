@@ -81,6 +81,8 @@ public static class Keys
 
     public const string NotAvailable = @"not_available";
 
+    public const string FullVersionRequired = @"full_version_required";
+
     public const string LastUpdatedAtN = @"last_updated_at_n";
 
     public const string FileNotFound = @"file_not_found";

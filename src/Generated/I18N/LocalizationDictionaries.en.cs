@@ -34,6 +34,7 @@ internal static partial class LocalizationDictionaries
         ["other_x"] = "Other ({0})",
         ["no_data_stored"] = "No data stored",
         ["not_available"] = "Not available",
+        ["full_version_required"] = "This feature needs the full version of the app.",
         ["last_updated_at_n"] = "Last updated at {0}",
         ["file_not_found"] = "File not found",
         ["nobluetoothdev"] = "No Bluetooth adapter found. Make sure Bluetooth is available and switched on.",
