@@ -4,7 +4,7 @@ namespace GalaxyBudsClient.Message;
 
 /// <summary>
 /// The outcome of a firmware update. The earbuds report Success, Unknown, Session, Copy, Verify,
-/// Pending and LowBattery in FirmwareResult; the other failures are found by the program itself.
+/// Pending, LowBattery and SessionTimeout in FirmwareResult; the others are found by the program itself.
 /// </summary>
 public enum FirmwareResults
 {

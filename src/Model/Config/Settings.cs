@@ -37,6 +37,10 @@ public partial class SettingsData : ReactiveObject
     /// The MacAddress of the active device among Devices; empty while none is chosen.
     /// </summary>
     [Reactive] private string _lastDeviceMac = string.Empty;
+    /// <summary>
+    /// The firmware server's address; by default the stand-in stubs/FirmwareServer on this machine.
+    /// </summary>
+    [Reactive] private string _firmwareServer = "http://127.0.0.1:8475/";
 
     public ObservableCollection<Device> Devices { get; set; } = [];
     public ObservableCollection<Hotkey> Hotkeys { get; set; } = [];

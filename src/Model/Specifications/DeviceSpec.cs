@@ -27,7 +27,7 @@ public static class DeviceSpecHelper
         new(Models.BudsLive, 0, 0, 5, [Anc, StereoPan, DoubleEdgeTouch, BixbyWakeUp, SmartThingsFind]),
         new(Models.BudsPro, 4, 0, 5, [..Recent, AncNoiseReductionLevels, DetectConversations, DoubleEdgeTouch]),
         new(Models.Buds2, 3, 4, 6, [..Recent, AmbientCustomize]),
-        new(Models.Buds2Pro, 3, 4, 6, [..Recent, AmbientCustomize, AncNoiseReductionLevels, DetectConversations, BuildInfo, DebugSku]),
+        new(Models.Buds2Pro, 3, 4, 6, [..Recent, AmbientCustomize, AncNoiseReductionLevels, DetectConversations, ..Diagnostics]),
         new(Models.BudsFe, 2, 0, 6, [..NoiseControl, StereoPan, FitTest, SmartThingsFind]),
         new(Models.BudsCore, 2, 0, 6, [..NoiseControl, StereoPan]),
         new(Models.Buds3, 0, 0, 6, [Anc, StereoPan, FitTest, SmartThingsFind, BixbyWakeUp, ..Diagnostics]),
