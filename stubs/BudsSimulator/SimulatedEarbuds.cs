@@ -118,7 +118,7 @@ public sealed partial class SimulatedEarbuds
         {
             Name = "Galaxy Buds2 Pro (A1B2)", Address = "64:03:7F:A1:B2:01", Model = 6, ModelName = "Galaxy Buds2 Pro",
             ModelNumber = "SM-R510", Color = 36 /* Buds2ProGrey */, MaxAmbientVolume = 3, MaxLeftRightAmbientVolume = 4,
-            EqPresets = 6, SerialNumber = "R510SIM0A1B2",
+            EqPresets = 5, SerialNumber = "R510SIM0A1B2",
             Features = Feature.Ambient | Feature.Anc | Feature.AncLevel | Feature.NcWithOneEarbud | Feature.VoiceDetect |
                        Feature.ExtraLoud | Feature.VoiceFocus | Feature.AmbientCustomize | Feature.StereoBalance |
                        Feature.Bixby | Feature.FitTest | Feature.SmartThingsFind | Feature.CradleInfo | Feature.BuildInfo,

@@ -13,7 +13,7 @@ public class LocaleSource : INotifyPropertyChanged
 {
     public static LocaleSource Instance { get; } = new();
 
-    private readonly Dispatcher _dispatcher = Dispatcher.CurrentDispatcher;
+    private readonly Dispatcher _dispatcher = Dispatcher.UIThread;
 
     public event PropertyChangedEventHandler? PropertyChanged;
 
