@@ -19,6 +19,7 @@ public class App : Application
     public override void OnFrameworkInitializationCompleted()
     {
         ApplyTheme();
+        Utils.ActionRunner.Instance.Start();
         Settings.Data.PropertyChanged += (_, e) =>
         {
             if (e.PropertyName is nameof(SettingsData.Theme) or nameof(SettingsData.AccentColor))

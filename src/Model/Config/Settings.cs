@@ -33,6 +33,8 @@ public partial class SettingsData : ReactiveObject
     [Reactive] private bool _disableCrashReporting;
     [Reactive] private bool _isUsageReportHintHidden;
     [Reactive] private Event _bixbyRemapEvent;
+    [Reactive] private CustomAction? _customActionLeft;
+    [Reactive] private CustomAction? _customActionRight;
     /// <summary>
     /// The MacAddress of the active device among Devices; empty while none is chosen.
     /// </summary>

@@ -1,3 +1,4 @@
+using Avalonia.Headless.XUnit;
 using GalaxyBudsClient.Model;
 using GalaxyBudsClient.Model.Config;
 using GalaxyBudsClient.Model.Constants;
@@ -13,7 +14,7 @@ public class ModelTests : IDisposable
 
     public void Dispose() => Settings.Data.Locale = Locales.en;
 
-    [Theory]
+    [AvaloniaTheory]
     [InlineData("Wearing", false, true, PlacementStates.Wearing)]
     [InlineData("wearing", false, false, PlacementStates.Disconnected)]
     [InlineData("wearing", true, true, PlacementStates.Wearing)]
@@ -26,7 +27,7 @@ public class ModelTests : IDisposable
         Assert.Equal(expected, value);
     }
 
-    [Fact]
+    [AvaloniaFact]
     public void LocalizedDescription_FollowsTheLocale()
     {
         Assert.Equal("Left", Devices.L.GetLocalizedDescription());
@@ -34,7 +35,7 @@ public class ModelTests : IDisposable
         Assert.Equal("Links", Devices.L.GetLocalizedDescription());
     }
 
-    [Fact]
+    [AvaloniaFact]
     public void Resolve_FallsBackToEnglishThenToTheKey()
     {
         Settings.Data.Locale = Locales.de;
@@ -43,7 +44,7 @@ public class ModelTests : IDisposable
         Assert.Equal("no_such_key", Loc.Resolve("no_such_key"));
     }
 
-    [Fact]
+    [AvaloniaFact]
     public void Resolve_ReadsTheCustomLanguageFile()
     {
         Settings.Path = Path.Combine(Directory.CreateTempSubdirectory().FullName, "settings.json");
@@ -54,7 +55,7 @@ public class ModelTests : IDisposable
         Assert.Equal("Right", Loc.Resolve("right"));
     }
 
-    [Fact]
+    [AvaloniaFact]
     public void Settings_AreSavedOnChangeAndReadBack()
     {
         Settings.Path = Path.Combine(Directory.CreateTempSubdirectory().FullName, "settings.json");
@@ -72,7 +73,7 @@ public class ModelTests : IDisposable
         Assert.Equal(Themes.Light, Settings.Data.Theme);
     }
 
-    [Fact]
+    [AvaloniaFact]
     public void AsHotkeyString_PutsModifiersBeforeKeys()
     {
         Assert.Equal("Control+Shift+F5+B", new[] { Keys.F5, Keys.B }.AsHotkeyString([ModifierKeys.Control, ModifierKeys.Shift]));
