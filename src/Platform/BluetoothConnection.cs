@@ -40,6 +40,9 @@ public class BluetoothConnection(IBluetoothBackend backend)
 
     public StatusUpdateDecoder? Status => Latest<StatusUpdateDecoder>();
 
+    /// <summary>Every byte received from the earbuds in this run (the developer options save them); lock it to read.</summary>
+    public List<byte> ReceivedBytes { get; } = [];
+
     /// <summary>The last message of this kind received during the current connection.</summary>
     public T? Latest<T>() where T : BaseMessageDecoder =>
         _latest.GetValueOrDefault(typeof(T)) as T;
@@ -109,6 +112,8 @@ public class BluetoothConnection(IBluetoothBackend backend)
 
     private void OnDataReceived(object? sender, byte[] data)
     {
+        lock (ReceivedBytes)
+            ReceivedBytes.AddRange(data);
         foreach (var message in _reader.Read(data, ex => Console.Error.WriteLine($"Dropped frame: {ex.Message}")))
         {
             BaseMessageDecoder? decoder;

@@ -1,0 +1,30 @@
+namespace GalaxyBudsClient.Platform;
+
+/// <summary>
+/// Starting the program with the desktop session: a desktop entry in the user's autostart folder
+/// ($XDG_CONFIG_HOME/autostart, else ~/.config/autostart).
+/// </summary>
+public static class AutoStart
+{
+    public static string EntryPath => Path.Combine(
+        Environment.GetEnvironmentVariable("XDG_CONFIG_HOME") is { Length: > 0 } config
+            ? config
+            : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".config"),
+        "autostart", "galaxybudsclient.desktop");
+
+    public static bool IsEnabled
+    {
+        get => File.Exists(EntryPath);
+        set
+        {
+            if (!value)
+            {
+                File.Delete(EntryPath);
+                return;
+            }
+            Directory.CreateDirectory(Path.GetDirectoryName(EntryPath)!);
+            File.WriteAllText(EntryPath,
+                $"[Desktop Entry]\nType=Application\nName=Galaxy Buds Manager\nExec=\"{Environment.ProcessPath}\"\nTerminal=false\n");
+        }
+    }
+}
