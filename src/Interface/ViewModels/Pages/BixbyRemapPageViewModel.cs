@@ -1,9 +1,7 @@
-using Avalonia.Threading;
 using GalaxyBudsClient.Message.Decoder;
 using GalaxyBudsClient.Message.Encoder;
 using GalaxyBudsClient.Model.Constants;
-using GalaxyBudsClient.Platform;
-using ReactiveUI;
+using GalaxyBudsClient.Model.Specifications;
 
 namespace GalaxyBudsClient.Interface.ViewModels.Pages;
 
@@ -11,7 +9,7 @@ namespace GalaxyBudsClient.Interface.ViewModels.Pages;
 /// Bixby wake-up and its language as the earbuds report them, sent on change. The remapped Event is
 /// Settings.Data.BixbyRemapEvent, which ActionRunner dispatches on a voice wake-up.
 /// </summary>
-public class BixbyRemapPageViewModel : BasePageViewModel
+public class BixbyRemapPageViewModel : DeviceSettingsViewModel
 {
     private bool _isBixbyWakeUpEnabled;
     private BixbyLanguages _bixbyLanguage;
@@ -21,44 +19,20 @@ public class BixbyRemapPageViewModel : BasePageViewModel
     public bool IsBixbyWakeUpEnabled
     {
         get => _isBixbyWakeUpEnabled;
-        set
-        {
-            if (value == _isBixbyWakeUpEnabled)
-                return;
-            this.RaiseAndSetIfChanged(ref _isBixbyWakeUpEnabled, value);
-            Send();
-        }
+        set => Set(ref _isBixbyWakeUpEnabled, value, Encoder);
     }
 
     public BixbyLanguages BixbyLanguage
     {
         get => _bixbyLanguage;
-        set
-        {
-            if (value == _bixbyLanguage)
-                return;
-            this.RaiseAndSetIfChanged(ref _bixbyLanguage, value);
-            Send();
-        }
+        set => Set(ref _bixbyLanguage, value, Encoder);
     }
 
-    public override void OnNavigatedTo(object? parameter)
+    protected override void Apply(DeviceSpec spec, StatusUpdateDecoder status)
     {
-        BluetoothConnection.Instance.StatusUpdated += OnStatusUpdated;
-        if (BluetoothConnection.Instance.Status is { } status)
-            Load(status);
+        IsBixbyWakeUpEnabled = status.IsBixbyWakeUpEnabled;
+        BixbyLanguage = status.BixbyLanguage;
     }
 
-    public override void OnNavigatedFrom() => BluetoothConnection.Instance.StatusUpdated -= OnStatusUpdated;
-
-    private void OnStatusUpdated(object? sender, StatusUpdateDecoder status) => Dispatcher.UIThread.Post(() => Load(status));
-
-    private void Load(StatusUpdateDecoder status)
-    {
-        this.RaiseAndSetIfChanged(ref _isBixbyWakeUpEnabled, status.IsBixbyWakeUpEnabled, nameof(IsBixbyWakeUpEnabled));
-        this.RaiseAndSetIfChanged(ref _bixbyLanguage, status.BixbyLanguage, nameof(BixbyLanguage));
-    }
-
-    private void Send() =>
-        _ = BluetoothConnection.Instance.SendAsync(new SetBixbyWakeUpEncoder(_isBixbyWakeUpEnabled, _bixbyLanguage));
+    private BaseMessageEncoder Encoder() => new SetBixbyWakeUpEncoder(_isBixbyWakeUpEnabled, _bixbyLanguage);
 }

@@ -1,10 +1,10 @@
-using Avalonia.Threading;
 using GalaxyBudsClient.Interface.Dialogs;
 using GalaxyBudsClient.Message.Decoder;
 using GalaxyBudsClient.Message.Encoder;
 using GalaxyBudsClient.Model;
 using GalaxyBudsClient.Model.Config;
 using GalaxyBudsClient.Model.Constants;
+using GalaxyBudsClient.Model.Specifications;
 using GalaxyBudsClient.Platform;
 using ReactiveUI;
 
@@ -14,7 +14,7 @@ namespace GalaxyBudsClient.Interface.ViewModels.Pages;
 /// The touchpad lock and each side's touch option as the earbuds report them; a change is sent at once.
 /// Choosing Custom asks for the side's custom action first.
 /// </summary>
-public class TouchpadPageViewModel : BasePageViewModel
+public class TouchpadPageViewModel : DeviceSettingsViewModel
 {
     private bool _isTouchpadLocked;
     private TouchOptions _leftOption, _rightOption;
@@ -26,13 +26,7 @@ public class TouchpadPageViewModel : BasePageViewModel
     public bool IsTouchpadLocked
     {
         get => _isTouchpadLocked;
-        set
-        {
-            if (value == _isTouchpadLocked)
-                return;
-            this.RaiseAndSetIfChanged(ref _isTouchpadLocked, value);
-            _ = BluetoothConnection.Instance.SendAsync(new SetTouchpadLockEncoder(value));
-        }
+        set => Set(ref _isTouchpadLocked, value, () => new SetTouchpadLockEncoder(value));
     }
 
     public TouchOptions LeftOption
@@ -47,20 +41,9 @@ public class TouchpadPageViewModel : BasePageViewModel
         set => _ = ChooseAsync(Devices.R, value);
     }
 
-    public override void OnNavigatedTo(object? parameter)
+    protected override void Apply(DeviceSpec spec, StatusUpdateDecoder status)
     {
-        BluetoothConnection.Instance.StatusUpdated += OnStatusUpdated;
-        if (BluetoothConnection.Instance.Status is { } status)
-            Load(status);
-    }
-
-    public override void OnNavigatedFrom() => BluetoothConnection.Instance.StatusUpdated -= OnStatusUpdated;
-
-    private void OnStatusUpdated(object? sender, StatusUpdateDecoder status) => Dispatcher.UIThread.Post(() => Load(status));
-
-    private void Load(StatusUpdateDecoder status)
-    {
-        this.RaiseAndSetIfChanged(ref _isTouchpadLocked, status.IsTouchpadLocked, nameof(IsTouchpadLocked));
+        IsTouchpadLocked = status.IsTouchpadLocked;
         this.RaiseAndSetIfChanged(ref _leftOption, status.TouchOptionL, nameof(LeftOption));
         this.RaiseAndSetIfChanged(ref _rightOption, status.TouchOptionR, nameof(RightOption));
     }
