@@ -48,10 +48,19 @@ public class App : Application
         {
             desktop.MainWindow = new MainWindow();
             ApplyBlur();
+            TrayManager.Instance.Start();
+            BluetoothConnection.Instance.Connected += (_, _) =>
+            {
+                if (Settings.Data.PopupEnabled)
+                    Utils.EventDispatcher.Instance.Dispatch(Model.Event.ShowBatteryPopup);
+            };
+            // Opened comes again each time the window is shown from the tray: reconnect on the first only.
+            var started = false;
             desktop.MainWindow.Opened += (_, _) =>
             {
-                if (!string.IsNullOrEmpty(Settings.Data.LastDeviceMac))
+                if (!started && !string.IsNullOrEmpty(Settings.Data.LastDeviceMac))
                     _ = BluetoothConnection.Instance.ConnectAsync();
+                started = true;
             };
         }
         base.OnFrameworkInitializationCompleted();

@@ -24,7 +24,7 @@ public static class AutoStart
             }
             Directory.CreateDirectory(Path.GetDirectoryName(EntryPath)!);
             File.WriteAllText(EntryPath,
-                $"[Desktop Entry]\nType=Application\nName=Galaxy Buds Manager\nExec=\"{Environment.ProcessPath}\"\nTerminal=false\n");
+                $"[Desktop Entry]\nType=Application\nName=Earbuds Manager\nExec=\"{Environment.ProcessPath}\"\nTerminal=false\n");
         }
     }
 }

@@ -1,8 +1,11 @@
+using Avalonia.Threading;
+using GalaxyBudsClient.Interface;
 using GalaxyBudsClient.Message.Encoder;
 using GalaxyBudsClient.Model;
 using GalaxyBudsClient.Model.Constants;
 using GalaxyBudsClient.Message.Decoder;
 using GalaxyBudsClient.Platform;
+using GalaxyBudsClient.Platform.Linux;
 
 namespace GalaxyBudsClient.Utils;
 
@@ -17,14 +20,27 @@ public class EventDispatcher
     public void Dispatch(Event e, object? arg = null) => _ = DispatchAsync(e, arg);
 
     /// <summary>
-    /// Device events act on the connected earbuds' last reported state and do nothing without it.
+    /// Device events act on the connected earbuds' last reported state and do nothing without it; the
+    /// window, popup and tray events run on the UI thread, media keys go to the desktop through X11.
     /// SetNoiseControlState takes its NoiseControlModes as arg.
     /// </summary>
     public Task DispatchAsync(Event e, object? arg = null)
     {
         var connection = BluetoothConnection.Instance;
-        if (e == Event.Connect)
-            return connection.ConnectAsync();
+        switch (e)
+        {
+            case Event.Connect:
+                return connection.ConnectAsync();
+            case Event.ToggleManagerVisibility:
+                return Dispatcher.UIThread.InvokeAsync(TrayManager.ToggleManagerVisibility).GetTask();
+            case Event.ShowBatteryPopup:
+                return Dispatcher.UIThread.InvokeAsync(BatteryPopup.ShowPopup).GetTask();
+            case Event.UpdateTrayIcon:
+                return Dispatcher.UIThread.InvokeAsync(TrayManager.Instance.Update).GetTask();
+            case Event.TogglePlayPause or Event.Play or Event.Pause:
+                X11Keyboard.Instance.SendMediaKey(e == Event.Pause ? "XF86AudioPause" : "XF86AudioPlay");
+                return Task.CompletedTask;
+        }
         if (connection.Status is not { } s)
             return Task.CompletedTask;
         var spec = connection.DeviceSpec;
