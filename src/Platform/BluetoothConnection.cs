@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using BudsSimulator;
 using GalaxyBudsClient.Generated.Decoders;
 using GalaxyBudsClient.Message;
@@ -22,7 +23,7 @@ public class BluetoothConnection(IBluetoothBackend backend)
     /// </summary>
     public static BluetoothConnection Instance { get; } = new(new SimulatedBluetoothBackend());
 
-    private readonly Dictionary<Type, BaseMessageDecoder> _latest = [];
+    private readonly ConcurrentDictionary<Type, BaseMessageDecoder> _latest = [];
     private DeviceMessage.Reader _reader = new();
     private bool _subscribed;
 

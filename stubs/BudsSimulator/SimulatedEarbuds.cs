@@ -143,7 +143,7 @@ public sealed partial class SimulatedEarbuds
         .U8(BatteryLeft).U8(BatteryRight).U8(BatteryCase).U8((byte)PlacementLeft).U8((byte)PlacementRight)
         .U8(Model).U8(Color).U8((byte)NoiseControlMode).U8(AmbientVolume).Bool(AncLevelHigh).Bool(NcWithOneEarbud)
         .Bool(VoiceDetect).U8(VoiceDetectTimeout).Bool(AmbientExtraLoud).Bool(AmbientVoiceFocus).Bool(AmbientCustomize)
-        .U8(AmbientVolumeLeft).U8(AmbientVolumeRight).U8(AmbientTone).Bool(EqualizerOn).U8(EqPreset).U8(StereoBalance)
+        .U8(AmbientVolumeLeft).U8(AmbientVolumeRight).U8(AmbientTone).Bool(EqualizerOn).U8(EqPreset).U8(Has(Feature.StereoBalance) ? StereoBalance : 0)
         .Bool(TouchpadLocked).Bool(DoubleEdgeTouch).U8((byte)TouchLeft).U8((byte)TouchRight).Bool(BixbyWakeUp)
         .U8(BixbyLanguage).Str(FirmwareVersion).ToArray();
 
