@@ -75,7 +75,8 @@ public partial class BatteryPopup : Window
         var compact = Settings.Data.PopupCompact;
         DeviceName.Text = BluetoothConnection.Instance.ActiveDevice?.Name;
         DeviceName.IsVisible = LeftImage.IsVisible = RightImage.IsVisible = !compact;
-        Levels.ColumnDefinitions = new ColumnDefinitions(compact ? "80,80,80" : "110,110,110");
+        foreach (var column in Levels.ColumnDefinitions)
+            column.MinWidth = compact ? 0 : 98;
         LeftBattery.Text = $"{Loc.Resolve("left")} {(status == null ? "-" : status.BatteryL + "%")}";
         RightBattery.Text = $"{Loc.Resolve("right")} {(status == null ? "-" : status.BatteryR + "%")}";
         CaseBattery.Text = $"{Loc.Resolve("case")} {(status == null ? "-" : status.BatteryCase + "%")}";

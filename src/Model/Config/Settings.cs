@@ -67,7 +67,8 @@ public static class Settings
     };
 
     public static string Path { get; set; } = System.IO.Path.Combine(
-        Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "GalaxyBudsClient", "settings.json");
+        Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.DoNotVerify),
+        "GalaxyBudsClient", "settings.json");
 
     /// <summary>
     /// One instance for the whole run, so that what binds to it or listens to it stays attached when

@@ -4,6 +4,7 @@ using Avalonia.Headless.XUnit;
 using Avalonia.Threading;
 using GalaxyBudsClient.Interface;
 using GalaxyBudsClient.Model;
+using GalaxyBudsClient.Model.Config;
 using GalaxyBudsClient.Model.Constants;
 using GalaxyBudsClient.Platform;
 using GalaxyBudsClient.Tests.Platform;
@@ -61,6 +62,19 @@ public class TrayAndPopupTests
         await Simulated.ConnectAsync(Models.Buds2Pro);
         var status = BluetoothConnection.Instance.Status!;
         await Simulated.Until(() => { Dispatcher.UIThread.RunJobs(); return popup.CaseBattery.Text!.EndsWith($" {status.BatteryCase}%"); });
+
+        // The compact popup shows each level whole and apart from the next, in every language.
+        Settings.Data.PopupCompact = true;
+        foreach (var locale in Enum.GetValues<Locales>())
+        {
+            Settings.Data.Locale = locale;
+            BatteryPopup.ShowPopup();
+            popup.UpdateLayout();
+            TextBlock[] levels = [popup.LeftBattery, popup.RightBattery, popup.CaseBattery];
+            Assert.All(levels, level => Assert.True(level.TextLayout.Width <= level.Bounds.Width, $"{locale}: {level.Text}"));
+            Assert.True(levels[0].Bounds.Right < levels[1].Bounds.Left && levels[1].Bounds.Right < levels[2].Bounds.Left, $"{locale}");
+        }
+        (Settings.Data.PopupCompact, Settings.Data.Locale) = (false, Locales.en);
         popup.Close();
         Assert.Null(BatteryPopup.Current);
         await BluetoothConnection.Instance.DisconnectAsync();

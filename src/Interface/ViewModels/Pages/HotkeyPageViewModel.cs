@@ -1,3 +1,4 @@
+using System.Windows.Input;
 using Avalonia.Controls;
 using GalaxyBudsClient.Interface.Dialogs;
 using GalaxyBudsClient.Model;
@@ -29,8 +30,13 @@ public partial class HotkeyPageViewModel : BasePageViewModel
             await ApplyAsync(hotkey, null);
     }
 
-    [ReactiveCommand]
-    private async Task DoEdit(Hotkey? hotkey)
+    /// <summary>
+    /// Always enabled: the edited row is replaced while the edit runs, and its new button would read a running
+    /// command as disabled without being told when it ends.
+    /// </summary>
+    public ICommand DoEditCommand { get; } = new MiniCommand(p => _ = EditAsync(p as Hotkey));
+
+    private static async Task EditAsync(Hotkey? hotkey)
     {
         if (hotkey != null && await HotkeyEditorDialog.OpenEditDialogAsync(hotkey) is { } edited)
             await ApplyAsync(edited, hotkey);
