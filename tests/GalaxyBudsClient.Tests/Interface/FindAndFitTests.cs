@@ -30,19 +30,19 @@ public class FindAndFitTests
         Assert.Equal(Loc.Resolve("fmg_warning_both"), unit.WarningText);
 
         unit.IsChecked = true;
-        await Pump(() => earbuds.Searching && mutes[0].IsVisible);
+        await Simulated.Pump(() => earbuds.Searching && mutes[0].IsVisible);
         mutes[0].IsChecked = true;
-        await Pump(() => earbuds is { MutedLeft: true, MutedRight: false });
+        await Simulated.Pump(() => earbuds is { MutedLeft: true, MutedRight: false });
         unit.IsChecked = false;
-        await Pump(() => !earbuds.Searching);
+        await Simulated.Pump(() => !earbuds.Searching);
 
         // The earbuds end the search themselves when an earbud is worn again.
         Simulated.Backend.Execute("out left");
-        await Pump(() => unit.WarningText == Loc.Resolve("fmg_warning_right"));
+        await Simulated.Pump(() => unit.WarningText == Loc.Resolve("fmg_warning_right"));
         unit.IsChecked = true;
-        await Pump(() => earbuds.Searching);
+        await Simulated.Pump(() => earbuds.Searching);
         Simulated.Backend.Execute("in left");
-        await Pump(() => !unit.IsChecked && !mutes[0].IsVisible);
+        await Simulated.Pump(() => !unit.IsChecked && !mutes[0].IsVisible);
         await BluetoothConnection.Instance.DisconnectAsync();
     }
 
@@ -56,9 +56,9 @@ public class FindAndFitTests
         var manage = page.GetLogicalDescendants().OfType<SettingsSymbolItem>().First(i => i.Symbol == FluentIcons.Common.Symbol.DataUsage);
 
         manage.RaiseEvent(new RoutedEventArgs(FASettingsExpanderItem.ClickEvent));
-        await Pump(() => OpenDialog() is { } d && (string?)d.Title == Loc.Resolve("not_available"));
+        await Simulated.Pump(() => OpenDialog() is { } d && (string?)d.Title == Loc.Resolve("not_available"));
         OpenDialog()!.Hide();
-        await Pump(() => OpenDialog() == null);
+        await Simulated.Pump(() => OpenDialog() == null);
         Assert.Same(page, frame.Content);
 
         FullVersionStore.IsPaid = true;
@@ -66,11 +66,11 @@ public class FindAndFitTests
         {
             manage.RaiseEvent(new RoutedEventArgs(FASettingsExpanderItem.ClickEvent));
             var viewModel = Assert.IsType<FmmConfigPage>(frame.Content).ViewModel!;
-            await Pump(() => viewModel is { IsLinked: true, Iv: "iv", SecretKey: "key", Token: "token", Region: "EU" });
+            await Simulated.Pump(() => viewModel is { IsLinked: true, Iv: "iv", SecretKey: "key", Token: "token", Region: "EU" });
 
             viewModel.DoDataClear.Execute(null);
-            await Pump(() => viewModel is { IsLinked: false, Iv: "", SecretKey: "", Token: "", Region: "" } && !earbuds.FmmLinked);
-            await Pump(() => (string?)OpenDialog()?.Title == Loc.Resolve("smart_things_find_write_ok"));
+            await Simulated.Pump(() => viewModel is { IsLinked: false, Iv: "", SecretKey: "", Token: "", Region: "" } && !earbuds.FmmLinked);
+            await Simulated.Pump(() => (string?)OpenDialog()?.Title == Loc.Resolve("smart_things_find_write_ok"));
             OpenDialog()!.Hide();
         }
         finally
@@ -89,14 +89,14 @@ public class FindAndFitTests
         system.FindControl<SettingsSymbolItem>("FitTest")!.RaiseEvent(new RoutedEventArgs(FASettingsExpanderItem.ClickEvent));
         var page = Assert.IsType<FitTestPage>(MainView.Instance!.PageFrame.Content);
         var unit = page.GetLogicalDescendants().OfType<EarbudControlUnit>().Single();
-        await Pump(() => unit.WarningText == Loc.Resolve("gft_warning"));
+        await Simulated.Pump(() => unit.WarningText == Loc.Resolve("gft_warning"));
 
         unit.IsChecked = true;
-        await Pump(() => !unit.IsChecked);
+        await Simulated.Pump(() => !unit.IsChecked);
         Assert.Equal(Loc.Resolve("gft_good"), page.ViewModel!.LeftStatus);
         Assert.Equal(Loc.Resolve("gft_fail"), page.ViewModel.RightStatus);
         Simulated.Backend.Execute("in right");
-        await Pump(() => unit.WarningText == null);
+        await Simulated.Pump(() => unit.WarningText == null);
         await BluetoothConnection.Instance.DisconnectAsync();
     }
 
@@ -113,15 +113,4 @@ public class FindAndFitTests
 
     private static FAContentDialog? OpenDialog() =>
         _window!.GetVisualDescendants().OfType<FAContentDialog>().FirstOrDefault(d => d.IsVisible);
-
-    /// <summary>Runs the UI thread's jobs until the condition holds, five seconds at most, then asserts it.</summary>
-    private static async Task Pump(Func<bool> condition)
-    {
-        for (var i = 0; i < 250 && !condition(); i++)
-        {
-            Dispatcher.UIThread.RunJobs();
-            await Task.Delay(20);
-        }
-        Assert.True(condition());
-    }
 }

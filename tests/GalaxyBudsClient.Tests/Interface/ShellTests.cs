@@ -30,7 +30,7 @@ public class ShellTests
         await Simulated.ConnectAsync(Models.Buds2Pro);
 
         var status = BluetoothConnection.Instance.Status!;
-        await Pump(() => unit.LeftBattery.Text!.EndsWith($" {status.BatteryL}%"));
+        await Simulated.Pump(() => unit.LeftBattery.Text!.EndsWith($" {status.BatteryL}%"));
         Assert.EndsWith($" {status.BatteryR}%", unit.RightBattery.Text);
         Assert.EndsWith($" {status.BatteryCase}%", unit.CaseBattery.Text);
         Assert.Equal(status.PlacementL.GetLocalizedDescription(), unit.LeftPlacement.Text);
@@ -99,11 +99,11 @@ public class ShellTests
 
         // These earbuds have ambient sound and no ANC.
         await Simulated.ConnectAsync(Models.BudsPlus);
-        await Pump(() => content.IsVisible && !anc.IsVisible);
+        await Simulated.Pump(() => content.IsVisible && !anc.IsVisible);
         Assert.True(content.IsEnabled && ambient.IsVisible);
 
         await connection.DisconnectAsync();
-        await Pump(() => !content.IsVisible && anc.IsVisible);
+        await Simulated.Pump(() => !content.IsVisible && anc.IsVisible);
         Assert.False(content.IsEnabled);
     }
 
@@ -112,16 +112,5 @@ public class ShellTests
         var control = new Border();
         Interaction.GetBehaviors(control).Add(behavior);
         return control;
-    }
-
-    /// <summary>Runs the UI thread's jobs until the condition holds, five seconds at most, then asserts it.</summary>
-    private static async Task Pump(Func<bool> condition)
-    {
-        for (var i = 0; i < 250 && !condition(); i++)
-        {
-            Dispatcher.UIThread.RunJobs();
-            await Task.Delay(20);
-        }
-        Assert.True(condition());
     }
 }

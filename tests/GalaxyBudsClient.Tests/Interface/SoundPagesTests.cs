@@ -40,7 +40,7 @@ public class SoundPagesTests
         // A change from elsewhere shows on the page and is not sent back: the earbuds count only that one.
         var changes = earbuds.Metering["settings_changed"];
         await BluetoothConnection.Instance.SendAsync(new SetNoiseControlModeEncoder(NoiseControlModes.AmbientSound));
-        await Pump(() => ambient.IsChecked && !anc.IsChecked);
+        await Simulated.Pump(() => ambient.IsChecked && !anc.IsChecked);
         Assert.Equal(changes + 1, earbuds.Metering["settings_changed"]);
     }
 
@@ -80,7 +80,7 @@ public class SoundPagesTests
         Assert.Equal((3.0, 4.0), (volume.Maximum, left.Maximum));
 
         await BluetoothConnection.Instance.SendAsync(new SetAmbientCustomizeEncoder(false, 1, 1, 0));
-        await Pump(() => volume.IsEnabled && left.Value == 1 && tone.Value == 0);
+        await Simulated.Pump(() => volume.IsEnabled && left.Value == 1 && tone.Value == 0);
         Assert.Equal(Loc.Resolve("nc_as_custom_tone_soft"), tone.Description);
     }
 
@@ -94,7 +94,7 @@ public class SoundPagesTests
 
         await BluetoothConnection.Instance.SendAsync(new SetEqualizerEncoder(false, 1));
         await BluetoothConnection.Instance.SendAsync(new SetStereoBalanceEncoder(16));
-        await Pump(() => !eq.IsChecked && preset.Value == 1 && balance.Value == 16);
+        await Simulated.Pump(() => !eq.IsChecked && preset.Value == 1 && balance.Value == 16);
         Assert.Equal(4, preset.Maximum);
 
         eq.IsChecked = true;
@@ -104,7 +104,7 @@ public class SoundPagesTests
         slider.Value = 20;
         slider.Value = 24;
         Assert.Equal(16, earbuds.StereoBalance);
-        await Pump(() => earbuds.StereoBalance == 24);
+        await Simulated.Pump(() => earbuds.StereoBalance == 24);
     }
 
     [Theory]
@@ -144,15 +144,4 @@ public class SoundPagesTests
 
     private static T Item<T>(Control page, string key) where T : FASettingsExpanderItem =>
         page.GetLogicalDescendants().OfType<T>().Single(i => Equals(i.Content, Loc.Resolve(key)));
-
-    /// <summary>Runs the UI thread's jobs until the condition holds, five seconds at most, then asserts it.</summary>
-    private static async Task Pump(Func<bool> condition)
-    {
-        for (var i = 0; i < 250 && !condition(); i++)
-        {
-            Dispatcher.UIThread.RunJobs();
-            await Task.Delay(20);
-        }
-        Assert.True(condition());
-    }
 }

@@ -34,10 +34,10 @@ public class SystemPagesTests
         Dispatcher.UIThread.RunJobs();
         var page = Assert.IsType<SystemInfoPage>(MainView.Instance.PageFrame.Content);
         var vm = page.ViewModel!;
-        await Pump(() => vm.SwVersion == Loc.Resolve(Keys.SystemWaitingForDevice));
+        await Simulated.Pump(() => vm.SwVersion == Loc.Resolve(Keys.SystemWaitingForDevice));
 
         var earbuds = await Simulated.ConnectAsync(Models.Buds2Pro);
-        await Pump(() => vm.SerialNumber == earbuds.SerialNumber);
+        await Simulated.Pump(() => vm.SerialNumber == earbuds.SerialNumber);
         Assert.Equal(earbuds.FirmwareVersion, vm.SwVersion);
         Assert.Equal(earbuds.Address, vm.BluetoothAddress);
         Assert.Contains(page.GetLogicalDescendants().OfType<SettingsSymbolItem>(),
@@ -54,7 +54,7 @@ public class SystemPagesTests
         Assert.Equal(Loc.Resolve(Keys.NoDataStored), vm.UsageDescription);
 
         vm.OnNavigatedTo(null);
-        await Pump(() => vm.UsageItems.Any() && vm.MeteringItems.Any());
+        await Simulated.Pump(() => vm.UsageItems.Any() && vm.MeteringItems.Any());
         Assert.Contains(new ItemViewHolder(Loc.Resolve(Keys.TouchpadGestureSingle), $"Left: {taps[0]}, Right: {taps[1]}"), vm.UsageItems);
         // Counters without a metering_ text keep their name.
         Assert.Contains(vm.MeteringItems, i => i.Name == "frames_received");
@@ -70,11 +70,11 @@ public class SystemPagesTests
         vm.OnNavigatedTo(null);
         Assert.Equal(Loc.Resolve(Keys.RenameReadingName), vm.Name);
         Assert.False(vm.IsActive);
-        await Pump(() => vm.Name == original && vm.IsActive);
+        await Simulated.Pump(() => vm.Name == original && vm.IsActive);
 
         vm.Name = "Studio Buds";
         vm.DoRenameCommand.Execute(null);
-        await Pump(() => vm.WarningText == Loc.Resolve(Keys.RenameOk));
+        await Simulated.Pump(() => vm.WarningText == Loc.Resolve(Keys.RenameOk));
         Assert.Equal("Studio Buds", earbuds.Name);
         Assert.Equal("Studio Buds", Settings.Data.Devices.Single().Name);
         await BluetoothConnection.Instance.SendAsync(new DeviceNameEncoder(original));
@@ -86,22 +86,12 @@ public class SystemPagesTests
         var earbuds = await Simulated.ConnectAsync(Models.BudsPlus);
         var vm = new RenamePageViewModel();
         vm.OnNavigatedTo(null);
-        await Pump(() => vm.IsActive);
+        await Simulated.Pump(() => vm.IsActive);
 
         vm.Name = " ";
         Assert.Equal(Loc.Resolve(Keys.RenameTooShort), vm.WarningText);
         Assert.False(vm.IsWarningHidden || vm.IsActive);
         vm.DoRenameCommand.Execute(null);
         Assert.NotEqual(" ", earbuds.Name);
-    }
-
-    private static async Task Pump(Func<bool> condition)
-    {
-        for (var i = 0; i < 250 && !condition(); i++)
-        {
-            Dispatcher.UIThread.RunJobs();
-            await Task.Delay(20);
-        }
-        Assert.True(condition());
     }
 }

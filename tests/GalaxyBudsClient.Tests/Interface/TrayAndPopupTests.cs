@@ -1,7 +1,6 @@
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Headless.XUnit;
-using Avalonia.Threading;
 using GalaxyBudsClient.Interface;
 using GalaxyBudsClient.Model;
 using GalaxyBudsClient.Model.Config;
@@ -61,7 +60,7 @@ public class TrayAndPopupTests
 
         await Simulated.ConnectAsync(Models.Buds2Pro);
         var status = BluetoothConnection.Instance.Status!;
-        await Simulated.Until(() => { Dispatcher.UIThread.RunJobs(); return popup.CaseBattery.Text!.EndsWith($" {status.BatteryCase}%"); });
+        await Simulated.Pump(() => popup.CaseBattery.Text!.EndsWith($" {status.BatteryCase}%"));
 
         // The compact popup shows each level whole and apart from the next, in every language.
         Settings.Data.PopupCompact = true;

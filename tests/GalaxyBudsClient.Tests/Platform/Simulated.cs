@@ -1,3 +1,4 @@
+using Avalonia.Threading;
 using BudsSimulator;
 using GalaxyBudsClient.Model.Config;
 using GalaxyBudsClient.Model.Constants;
@@ -28,6 +29,17 @@ internal static class Simulated
     {
         for (var i = 0; i < 100 && !condition(); i++)
             await Task.Delay(50);
+        Assert.True(condition());
+    }
+
+    /// <summary>Runs the UI thread's jobs until the condition holds, five seconds at most, then asserts it.</summary>
+    public static async Task Pump(Func<bool> condition)
+    {
+        for (var i = 0; i < 250 && !condition(); i++)
+        {
+            Dispatcher.UIThread.RunJobs();
+            await Task.Delay(20);
+        }
         Assert.True(condition());
     }
 }
