@@ -1,14 +1,12 @@
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.ApplicationLifetimes;
-using Avalonia.LogicalTree;
 using Avalonia.Markup.Xaml;
 using Avalonia.Media;
 using Avalonia.Styling;
 using Avalonia.Threading;
 using FluentAvalonia.Styling;
 using GalaxyBudsClient.Interface;
-using GalaxyBudsClient.Interface.Controls;
 using GalaxyBudsClient.Model.Config;
 using GalaxyBudsClient.Model.Constants;
 using GalaxyBudsClient.Platform;
@@ -27,9 +25,6 @@ public class App : Application
         {
             if (e.PropertyName is nameof(SettingsData.Theme) or nameof(SettingsData.AccentColor))
                 Dispatcher.UIThread.Post(ApplyTheme);
-        };
-        Settings.Data.PropertyChanged += (_, e) =>
-        {
             if (e.PropertyName is nameof(SettingsData.Theme) or nameof(SettingsData.BlurStrength))
                 Dispatcher.UIThread.Post(ApplyBlur);
             if (e.PropertyName is nameof(SettingsData.RealisticEarbudImages) or nameof(SettingsData.ColorOverride))
@@ -37,12 +32,6 @@ public class App : Application
         };
         BluetoothConnection.Instance.StatusUpdated += (_, _) => Dispatcher.UIThread.Post(UpdateEarbudImage);
         UpdateEarbudImage();
-        // The earbud pictures are blank placeholders: they show EarbudImage instead.
-        Control.LoadedEvent.AddClassHandler<Image>((image, _) =>
-        {
-            if (image.FindLogicalAncestorOfType<UserControl>() is EarbudStatusUnit or EarbudControlUnit)
-                image.Bind(Image.SourceProperty, image.GetResourceObservable(EarbudImageKey));
-        });
 
         if (ApplicationLifetime is IClassicDesktopStyleApplicationLifetime desktop)
         {

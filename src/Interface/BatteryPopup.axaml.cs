@@ -3,10 +3,10 @@ using Avalonia.Controls;
 using Avalonia.Controls.ApplicationLifetimes;
 using Avalonia.Input;
 using Avalonia.Threading;
+using GalaxyBudsClient.Interface.Controls;
 using GalaxyBudsClient.Model.Config;
 using GalaxyBudsClient.Model.Constants;
 using GalaxyBudsClient.Platform;
-using GalaxyBudsClient.Utils.Interface;
 
 namespace GalaxyBudsClient.Interface;
 
@@ -32,7 +32,6 @@ public partial class BatteryPopup : Window
             Current = null;
         };
         BluetoothConnection.Instance.StatusUpdated += OnStatusUpdated;
-        Update();
     }
 
     /// <summary>Opens the popup, or brings the open one up to date and keeps it a while longer.</summary>
@@ -77,9 +76,9 @@ public partial class BatteryPopup : Window
         DeviceName.IsVisible = LeftImage.IsVisible = RightImage.IsVisible = !compact;
         foreach (var column in Levels.ColumnDefinitions)
             column.MinWidth = compact ? 0 : 98;
-        LeftBattery.Text = $"{Loc.Resolve("left")} {(status == null ? "-" : status.BatteryL + "%")}";
-        RightBattery.Text = $"{Loc.Resolve("right")} {(status == null ? "-" : status.BatteryR + "%")}";
-        CaseBattery.Text = $"{Loc.Resolve("case")} {(status == null ? "-" : status.BatteryCase + "%")}";
+        LeftBattery.Text = EarbudStatusUnit.BatteryText("left", status?.BatteryL);
+        RightBattery.Text = EarbudStatusUnit.BatteryText("right", status?.BatteryR);
+        CaseBattery.Text = EarbudStatusUnit.BatteryText("case", status?.BatteryCase);
     }
 
     /// <summary>On the screen of the main window, else the primary screen.</summary>

@@ -7,9 +7,7 @@ namespace GalaxyBudsClient.Platform;
 public static class AutoStart
 {
     public static string EntryPath => Path.Combine(
-        Environment.GetEnvironmentVariable("XDG_CONFIG_HOME") is { Length: > 0 } config
-            ? config
-            : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".config"),
+        Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.DoNotVerify),
         "autostart", "galaxybudsclient.desktop");
 
     public static bool IsEnabled

@@ -16,8 +16,18 @@ namespace GalaxyBudsClient.Platform;
 /// into frames, decodes them, keeps the latest message of each kind and raises events. Events come on
 /// the backend's thread.
 /// </summary>
-public class BluetoothConnection(IBluetoothBackend backend)
+public class BluetoothConnection
 {
+    private readonly IBluetoothBackend _backend;
+
+    public BluetoothConnection(IBluetoothBackend backend)
+    {
+        _backend = backend;
+        backend.Connected += OnConnected;
+        backend.Disconnected += OnDisconnected;
+        backend.DataReceived += OnDataReceived;
+    }
+
     /// <summary>
     /// This machine has no Bluetooth stack and no earbuds: the simulator stands in for both.
     /// </summary>
@@ -25,9 +35,8 @@ public class BluetoothConnection(IBluetoothBackend backend)
 
     private readonly ConcurrentDictionary<Type, BaseMessageDecoder> _latest = [];
     private DeviceMessage.Reader _reader = new();
-    private bool _subscribed;
 
-    public IBluetoothBackend Backend => backend;
+    public IBluetoothBackend Backend => _backend;
     public bool IsConnected { get; private set; }
 
     public Device? ActiveDevice =>
@@ -58,20 +67,13 @@ public class BluetoothConnection(IBluetoothBackend backend)
     /// <summary>Connects to the active device; does nothing while none is chosen.</summary>
     public async Task ConnectAsync()
     {
-        if (!_subscribed)
-        {
-            _subscribed = true;
-            backend.Connected += OnConnected;
-            backend.Disconnected += OnDisconnected;
-            backend.DataReceived += OnDataReceived;
-        }
         if (ActiveDevice is not { } device)
             return;
         if (IsConnected)
-            await backend.DisconnectAsync();
+            await _backend.DisconnectAsync();
         try
         {
-            await backend.ConnectAsync(device.MacAddress);
+            await _backend.ConnectAsync(device.MacAddress);
         }
         catch (Exception ex) when (ex is IOException or InvalidOperationException)
         {
@@ -79,7 +81,7 @@ public class BluetoothConnection(IBluetoothBackend backend)
         }
     }
 
-    public Task DisconnectAsync() => IsConnected ? backend.DisconnectAsync() : Task.CompletedTask;
+    public Task DisconnectAsync() => IsConnected ? _backend.DisconnectAsync() : Task.CompletedTask;
 
     /// <summary>Sends while connected; a message that the dropping link can no longer take is lost.</summary>
     public async Task SendAsync(BaseMessageEncoder encoder)
@@ -88,7 +90,7 @@ public class BluetoothConnection(IBluetoothBackend backend)
             return;
         try
         {
-            await backend.SendAsync(encoder.Encode().Encode());
+            await _backend.SendAsync(encoder.Encode().Encode());
         }
         catch (IOException ex)
         {

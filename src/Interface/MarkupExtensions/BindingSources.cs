@@ -1,6 +1,5 @@
 using Avalonia.Markup.Xaml;
 using GalaxyBudsClient.Model;
-using GalaxyBudsClient.Model.Config;
 using GalaxyBudsClient.Model.Constants;
 using GalaxyBudsClient.Platform;
 
@@ -39,6 +38,6 @@ public class ThemesBindingSourceExtension() : BindingSource(() => ThemesExtensio
 /// <summary>The colours of the active device's model.</summary>
 public class DeviceColorBindingSourceExtension() : BindingSource(() =>
 {
-    var model = Settings.Data.Devices.FirstOrDefault(d => d.MacAddress == Settings.Data.LastDeviceMac)?.Model;
+    var model = BluetoothConnection.Instance.ActiveDevice?.Model;
     return DeviceIdsExtensions.GetValues().Where(id => id.GetAssociatedModelAttribute()?.Model == model).ToList();
 });

@@ -1,5 +1,6 @@
 using Avalonia.Controls;
 using Avalonia.Xaml.Interactivity;
+using GalaxyBudsClient.Platform;
 
 namespace GalaxyBudsClient.Interface.MarkupExtensions;
 
@@ -12,7 +13,7 @@ public class RequiresDesktopBehavior : Behavior<Control>
 
     protected override void OnAttached()
     {
-        var desktop = OperatingSystem.IsWindows() || OperatingSystem.IsLinux() || OperatingSystem.IsMacOS();
+        var desktop = PlatformUtils.Platform != PlatformUtils.Platforms.Other;
         AssociatedObject!.IsVisible = desktop != Not;
     }
 }

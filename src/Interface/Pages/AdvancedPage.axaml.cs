@@ -1,4 +1,3 @@
-using GalaxyBudsClient.Interface.Services;
 using GalaxyBudsClient.Interface.ViewModels.Pages;
 
 namespace GalaxyBudsClient.Interface.Pages;
@@ -9,10 +8,6 @@ public partial class AdvancedPage : BasePage<AdvancedPageViewModel>
     {
         InitializeComponent();
         // As on HomePage, each item's x:Name is the navigation key.
-        AddHandler(SettingsExpanderItem.ClickEvent, (_, e) =>
-        {
-            if (e.Source is SettingsExpanderItem item)
-                NavigationService.Instance.Navigate(item.Name);
-        });
+        AddHandler(SettingsExpanderItem.ClickEvent, HomePage.OnSettingsItemClicked);
     }
 }

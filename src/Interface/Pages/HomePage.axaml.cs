@@ -11,7 +11,7 @@ namespace GalaxyBudsClient.Interface.Pages {
             // One page-level handler receives clicks bubbling up from every item.
             this.AddHandler(SettingsExpanderItem.ClickEvent, OnSettingsItemClicked);
         }
-        private static void OnSettingsItemClicked(object? sender, RoutedEventArgs e) {
+        internal static void OnSettingsItemClicked(object? sender, RoutedEventArgs e) {
 	        if (e.Source is not SettingsExpanderItem el)
 		        return;
             // Each item's x:Name is the navigation key, so renaming it in the XAML changes where

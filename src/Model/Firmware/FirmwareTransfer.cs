@@ -69,8 +69,8 @@ public class FirmwareTransfer(FirmwareBinary binary, BluetoothConnection connect
         try
         {
             await connection.SendAsync(new FirmwareSessionEncoder(binary.Data, binary.Segments.Count));
-            if (await result.Task != FirmwareResults.Success)
-                return result.Task.Result;
+            if (await result.Task is var outcome and not FirmwareResults.Success)
+                return outcome;
             await Task.WhenAny(dropped.Task, Task.Delay(ControlTimeout));
         }
         finally

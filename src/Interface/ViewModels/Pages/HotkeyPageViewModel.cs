@@ -1,5 +1,4 @@
 using System.Windows.Input;
-using Avalonia.Controls;
 using GalaxyBudsClient.Interface.Dialogs;
 using GalaxyBudsClient.Model;
 using GalaxyBudsClient.Model.Config;
@@ -72,11 +71,7 @@ public partial class HotkeyPageViewModel : BasePageViewModel
                 hotkeys[index] = original!;
             ActionRunner.Instance.RegisterHotkeys();
         }
-        await new ContentDialog
-        {
-            Title = Loc.Resolve("hotkey_add_error"),
-            Content = Loc.Resolve(taken ? "hotkey_add_error_duplicate" : "hotkey_add_error_context"),
-            CloseButtonText = Loc.Resolve("okay")
-        }.ShowAsync(TopLevel.GetTopLevel(MainView.Instance));
+        await Utils.Interface.Dialogs.ShowMessage(Loc.Resolve("hotkey_add_error"),
+            Loc.Resolve(taken ? "hotkey_add_error_duplicate" : "hotkey_add_error_context"));
     }
 }
