@@ -22,9 +22,8 @@ internal static class CompiledEnums
 	{
 		// The match is on the exact FullName string, so renaming or moving an enum to another
 		// namespace silently drops it to the fallback arm. A nested type such as
-		// FitTestDecoder.Result must be written here with a dot. Type.FullName itself reports it
-		// with a plus sign ("FitTestDecoder+Result"), so a lookup by FullName would miss that arm
-		// and land on "<unknown>". The `value as X?` cast gives null when value is not a boxed X,
+		// FitTestDecoder.Result is written here with a plus sign ("FitTestDecoder+Result"), as
+		// Type.FullName reports it. The `value as X?` cast gives null when value is not a boxed X,
 		// for example a boxed int, and the arm then falls back to value.ToString(). MsgIds,
 		// MsgTypes, SdkEarbudResult, Models and DeviceIds always use ToString, so they show the
 		// raw member name or number. The other enums use GetDescription or
@@ -32,7 +31,7 @@ internal static class CompiledEnums
 		// because the fallback dereferences it.
 		return type.FullName switch
 		{
-			"GalaxyBudsClient.Message.Decoder.FitTestDecoder.Result" => (value as GalaxyBudsClient.Message.Decoder.FitTestDecoder.Result?)?.GetLocalizedDescription() ?? value.ToString(), // GalaxyBudsClient.Message.Decoder.FitTestDecoder.Result
+			"GalaxyBudsClient.Message.Decoder.FitTestDecoder+Result" => (value as GalaxyBudsClient.Message.Decoder.FitTestDecoder.Result?)?.GetLocalizedDescription() ?? value.ToString(), // GalaxyBudsClient.Message.Decoder.FitTestDecoder.Result
 			"GalaxyBudsClient.Message.MsgIds" => value.ToString(), // GalaxyBudsClient.Message.MsgIds
 			"GalaxyBudsClient.Message.MsgTypes" => value.ToString(), // GalaxyBudsClient.Message.MsgTypes
 			"GalaxyBudsClient.Message.SdkEarbudResult" => value.ToString(), // GalaxyBudsClient.Message.SdkEarbudResult
@@ -72,10 +71,10 @@ internal static class CompiledEnums
 		// FitTestDecoder.Result calls ResultExtensions, named after the nested type alone. A
 		// second enum named Result in the same namespace would need its own distinct Extensions
 		// class name. The same exact-FullName rule as in GetDescriptionByType applies, including
-		// the nested type written with a dot.
+		// the nested type written with a plus sign.
 		return type.FullName switch
 		{
-			"GalaxyBudsClient.Message.Decoder.FitTestDecoder.Result" => GalaxyBudsClient.Message.Decoder.ResultExtensions.GetValues(), // GalaxyBudsClient.Message.Decoder.FitTestDecoder.Result
+			"GalaxyBudsClient.Message.Decoder.FitTestDecoder+Result" => GalaxyBudsClient.Message.Decoder.ResultExtensions.GetValues(), // GalaxyBudsClient.Message.Decoder.FitTestDecoder.Result
 			"GalaxyBudsClient.Message.MsgIds" => GalaxyBudsClient.Message.MsgIdsExtensions.GetValues(), // GalaxyBudsClient.Message.MsgIds
 			"GalaxyBudsClient.Message.MsgTypes" => GalaxyBudsClient.Message.MsgTypesExtensions.GetValues(), // GalaxyBudsClient.Message.MsgTypes
 			"GalaxyBudsClient.Message.SdkEarbudResult" => GalaxyBudsClient.Message.SdkEarbudResultExtensions.GetValues(), // GalaxyBudsClient.Message.SdkEarbudResult
@@ -116,7 +115,7 @@ internal static class CompiledEnums
 		// the matching Extensions class for each arm.
 		return type.FullName switch
 		{
-			"GalaxyBudsClient.Message.Decoder.FitTestDecoder.Result" => GalaxyBudsClient.Message.Decoder.ResultExtensions.GetNames(), // GalaxyBudsClient.Message.Decoder.FitTestDecoder.Result
+			"GalaxyBudsClient.Message.Decoder.FitTestDecoder+Result" => GalaxyBudsClient.Message.Decoder.ResultExtensions.GetNames(), // GalaxyBudsClient.Message.Decoder.FitTestDecoder.Result
 			"GalaxyBudsClient.Message.MsgIds" => GalaxyBudsClient.Message.MsgIdsExtensions.GetNames(), // GalaxyBudsClient.Message.MsgIds
 			"GalaxyBudsClient.Message.MsgTypes" => GalaxyBudsClient.Message.MsgTypesExtensions.GetNames(), // GalaxyBudsClient.Message.MsgTypes
 			"GalaxyBudsClient.Message.SdkEarbudResult" => GalaxyBudsClient.Message.SdkEarbudResultExtensions.GetNames(), // GalaxyBudsClient.Message.SdkEarbudResult

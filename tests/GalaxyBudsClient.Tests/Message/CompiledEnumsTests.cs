@@ -16,7 +16,7 @@ public class CompiledEnumsTests
         Assert.NotEqual("anc", Loc.Resolve("anc"));
         Assert.Equal("en-US", CompiledEnums.GetDescriptionByType(typeof(BixbyLanguages), BixbyLanguages.enUs));
         Assert.Equal("FitTestResult", CompiledEnums.GetDescriptionByType(typeof(MsgIds), MsgIds.FitTestResult));
-        Assert.Equal(Loc.Resolve("gft_good"), FitTestDecoder.Result.Good.GetLocalizedDescription());
+        Assert.Equal(Loc.Resolve("gft_good"), CompiledEnums.GetDescriptionByType(typeof(FitTestDecoder.Result), FitTestDecoder.Result.Good));
     }
 
     [Fact]
@@ -26,17 +26,14 @@ public class CompiledEnumsTests
         Assert.Equal(Enum.GetNames<MsgIds>(), CompiledEnums.GetNamesByType(typeof(MsgIds)));
         Assert.Equal(Enum.GetValues<SdkEarbudResult>(), (SdkEarbudResult[])CompiledEnums.GetValuesByType(typeof(SdkEarbudResult)));
         Assert.Equal(Enum.GetNames<TouchOptions>(), CompiledEnums.GetNamesByType(typeof(TouchOptions)));
-        Assert.Equal(Enum.GetValues<FitTestDecoder.Result>(), ResultExtensions.GetValues());
-        Assert.Equal(Enum.GetNames<FitTestDecoder.Result>(), ResultExtensions.GetNames());
+        Assert.Equal(Enum.GetValues<FitTestDecoder.Result>(), (FitTestDecoder.Result[])CompiledEnums.GetValuesByType(typeof(FitTestDecoder.Result)));
+        Assert.Equal(Enum.GetNames<FitTestDecoder.Result>(), CompiledEnums.GetNamesByType(typeof(FitTestDecoder.Result)));
     }
 
-    // typeof(FitTestDecoder.Result).FullName is "...FitTestDecoder+Result", so the arms written
-    // with a dot are not reached and the type counts as unknown.
-    [Theory]
-    [InlineData(typeof(int))]
-    [InlineData(typeof(FitTestDecoder.Result))]
-    public void UnknownTypeFallsBackOrThrows(Type type)
+    [Fact]
+    public void UnknownTypeFallsBackOrThrows()
     {
+        var type = typeof(int);
         Assert.Equal("<unknown>", CompiledEnums.GetDescriptionByType(type, 1));
         Assert.Throws<ArgumentOutOfRangeException>(() => CompiledEnums.GetValuesByType(type));
         Assert.Throws<ArgumentOutOfRangeException>(() => CompiledEnums.GetNamesByType(type));
