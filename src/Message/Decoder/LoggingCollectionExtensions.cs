@@ -6,11 +6,11 @@ namespace GalaxyBudsClient.Message.Decoder
 {
     internal static class LoggingCollectionExtensions
     {
-        public static void AddLogOrUpdateDetail(this ICollection<Usage2ReportDecoder.LoggingItem> loggingItems, String id, Usage2ReportDecoder.LoggingType type, char? detail, long value)
+        public static void AddLogOrUpdateDetail(this ICollection<Usage2ReportDecoder.LoggingItem> loggingItems, string id, Usage2ReportDecoder.LoggingType type, char? detail, long value)
         {
             // Matches on id alone. Type is set only when the entry is created, so a later call
             // with another type for the same id keeps the first type.
-            Usage2ReportDecoder.LoggingItem loggingItem = loggingItems.FirstOrDefault((Usage2ReportDecoder.LoggingItem x) => x.Id == id);
+            var loggingItem = loggingItems.FirstOrDefault(x => x.Id == id);
             if (loggingItem == null)
             {
                 loggingItem = new Usage2ReportDecoder.LoggingItem
